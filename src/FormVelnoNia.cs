@@ -466,9 +466,8 @@ namespace VelnoNia
             {
                 IsErrorExists = true;  
             }
-            // Both launchers are tried. This second attempt sets the flag on its own, so the error
-            // message depends only on whether v-Fernwartung.exe could be started. If
-            // fernwartung.exe started but this one failed, the message is still shown.
+            // Both launchers are tried. A start here clears the flag and a failure leaves it as the
+            // first attempt set it, so the message shows only where neither could be started.
             try
             {
                 System.Diagnostics.Process.Start(sPfad + "\\v-Fernwartung.exe");
@@ -477,7 +476,6 @@ namespace VelnoNia
             }
             catch (Exception)
             {
-                IsErrorExists = true;
             }
             if (IsErrorExists)
             {
