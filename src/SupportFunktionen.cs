@@ -57,7 +57,7 @@ namespace VelnoNia
             int[] releases = { 533320, 528040, 461808, 461308, 460798, 394802, 394254, 393295, 379893, 378675, 378389 };
             string[] versionen = { "4.8.1", "4.8", "4.7.2", "4.7.1", "4.7", "4.6.2", "4.6.1", "4.6", "4.5.2", "4.5.1", "4.5" };
 
-            using (RegistryKey ndpKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full\\"))
+            using (RegistryKey ndpKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full"))
             {
                 int releaseKey = (int)ndpKey.GetValue("Release");
                 for (int i = 0; i < releases.Length; i++)
@@ -104,12 +104,12 @@ namespace VelnoNia
             buttonOk.DialogResult = DialogResult.OK;
             buttonCancel.DialogResult = DialogResult.Cancel;
 
-            label.SetBounds(9, 10, 372, 26);
-            textBox.SetBounds(12, 42, 372, 20);
-            buttonOk.SetBounds(228, 74, 75, 23);
-            buttonCancel.SetBounds(309, 74, 75, 23);
+            label.SetBounds(9, 10, 372, 32);
+            textBox.SetBounds(12, 46, 372, 20);
+            buttonOk.SetBounds(228, 78, 75, 23);
+            buttonCancel.SetBounds(309, 78, 75, 23);
 
-            form.ClientSize = new Size(396, 109);
+            form.ClientSize = new Size(396, 113);
             form.Controls.AddRange(new Control[] { label, textBox, buttonOk, buttonCancel });
             form.FormBorderStyle = FormBorderStyle.FixedDialog;
             form.StartPosition = FormStartPosition.CenterScreen;
