@@ -242,20 +242,24 @@ namespace VelnoNia.Tests
         public void LocalDb_LaesstCmdDieInstanzNeuStarten(string knopf, string aktion)
         {
             string instanz = Path.Combine(Environment.GetEnvironmentVariable("SQLLOCALDB_HOME"), SupportFunktionen.getLocalDbName());
-            File.WriteAllText(Path.Combine(instanz, "status"), "Stopped");
-            File.WriteAllText(Path.Combine(instanz, "alt"), "");
+            string status = Path.Combine(instanz, "status");
+            string alt = Path.Combine(instanz, "alt");
+            File.WriteAllText(status, "Stopped");
+            File.WriteAllText(alt, "");
 
             List<string> texte = Klicken(knopf, Antwort("OK"));
 
             Assert.Equal("Die Aktion '" + aktion + "' wurde ausgeführt.", texte[0]);
-            // CMD.exe runs on its own: wait until sqllocaldb has started the instance again.
+            // CMD.exe runs on its own: wait until sqllocaldb has started the instance again. Repair
+            // deletes the instance on the way, so its status file may be gone for a moment.
+            Func<string> Status = () => { try { return File.ReadAllText(status).Trim(); } catch (IOException) { return ""; } };
             bool neu = aktion == "Reparieren";
-            for (int i = 0; i < 100 && !(File.Exists(Path.Combine(instanz, "status")) && File.ReadAllText(Path.Combine(instanz, "status")).Trim() == "Running" && File.Exists(Path.Combine(instanz, "alt")) != neu); i++)
+            for (int i = 0; i < 100 && !(Status() == "Running" && File.Exists(alt) != neu); i++)
             {
                 Thread.Sleep(100);
             }
-            Assert.Equal("Running", File.ReadAllText(Path.Combine(instanz, "status")).Trim());
-            Assert.Equal(!neu, File.Exists(Path.Combine(instanz, "alt")));
+            Assert.Equal("Running", Status());
+            Assert.Equal(!neu, File.Exists(alt));
         }
 
         [Fact]
