@@ -638,8 +638,8 @@ namespace VelnoNia
                 // under HKLM needs admin rights, which button2_Click checks first.
                 RegistryKey regKeyaould = hkml.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\stornvme\\Parameters\\Device", true);
 
-                // The value is written as a string (REG_SZ), exactly as given.
-                regKeyaould.SetValue("ForcedPhysicalSectorSizeInBytes", "* 4095");
+                // The value is written as a multi-string (REG_MULTI_SZ), the type the driver reads.
+                regKeyaould.SetValue("ForcedPhysicalSectorSizeInBytes", new string[] { "* 4095" }, RegistryValueKind.MultiString);
                 return true;
             }
             catch (Exception x)

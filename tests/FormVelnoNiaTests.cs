@@ -268,7 +268,9 @@ namespace VelnoNia.Tests
             List<string> texte = Klicken("button2", Antwort("OK"), Antwort("OK"));
 
             Assert.StartsWith("Der Fix wurde erfolgreich durchgeführt.", texte[1]);
-            Assert.Equal("* 4095", Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\stornvme\\Parameters\\Device").GetValue("ForcedPhysicalSectorSizeInBytes"));
+            RegistryKey device = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\stornvme\\Parameters\\Device");
+            Assert.Equal(RegistryValueKind.MultiString, device.GetValueKind("ForcedPhysicalSectorSizeInBytes"));
+            Assert.Equal(new[] { "* 4095" }, device.GetValue("ForcedPhysicalSectorSizeInBytes"));
         }
 
         [Theory]
