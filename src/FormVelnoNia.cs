@@ -216,16 +216,21 @@ namespace VelnoNia
                     string folderName = "";
                     string zipName = "";
                     string complete_zipName = "";
+                    string temp_zipName = "";
 
                     folderName = folderBrowserDialog1.SelectedPath;
                     zipName = "LORVEVIK_Verein_Datenverzeichnis_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                     complete_zipName = folderName + @"\" + zipName + ".zip";
+                    // The zip is built in the temp folder and then moved, so that it is not part of
+                    // the data path it packs when the user picks that folder (the default).
+                    temp_zipName = Path.GetTempPath() + zipName + ".zip";
                     try
                     {
                         // The wait cursor is reset in both branches. If the zip throws, the catch
                         // restores the default cursor before the error message is shown.
                         Cursor.Current = Cursors.WaitCursor;
-                        System.IO.Compression.ZipFile.CreateFromDirectory(SupportFunktionen.getDatenPfad(), complete_zipName);
+                        System.IO.Compression.ZipFile.CreateFromDirectory(SupportFunktionen.getDatenPfad(), temp_zipName);
+                        File.Move(temp_zipName, complete_zipName);
                         Cursor.Current = Cursors.Default;
 
                         MessageBox.Show("Die Erstellung der ZIP-Datei für das Datenverzeichnis wurde erfolgreich durchgeführt.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -127,10 +127,13 @@ namespace VelnoNia.Tests
             }
         }
 
-        [Fact]
-        public void ZipSicherung_PacktDasDatenverzeichnisInDenGewaehltenOrdner()
+        // The dialog's default is the data path itself.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ZipSicherung_PacktDasDatenverzeichnisInDenGewaehltenOrdner(bool insDatenverzeichnis)
         {
-            string ziel = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string ziel = insDatenverzeichnis ? datenpfad : Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
 
             List<string> texte = Klicken("buttonDatenverzeichnisZipSicherung",
                 f =>
@@ -142,11 +145,14 @@ namespace VelnoNia.Tests
                 Antwort("OK"));
 
             Assert.Contains("erfolgreich", texte[1]);
-            using (ZipArchive zip = ZipFile.OpenRead(Directory.GetFiles(ziel, "LORVEVIK_Verein_Datenverzeichnis_*.zip").Single()))
+            string datei = Directory.GetFiles(ziel, "LORVEVIK_Verein_Datenverzeichnis_*.zip").Single();
+            using (ZipArchive zip = ZipFile.OpenRead(datei))
             {
                 Assert.Contains(zip.Entries, z => z.FullName == "db.ini");
                 Assert.Contains(zip.Entries, z => z.FullName == "mandanten/TST/Mandant.txt");
+                Assert.DoesNotContain(zip.Entries, z => z.Name == Path.GetFileName(datei));
             }
+            File.Delete(datei);
         }
 
         [Fact]
