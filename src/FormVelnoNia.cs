@@ -156,6 +156,7 @@ namespace VelnoNia
                     // it with whatever program handles .eml files. Each support action writes to
                     // the same file name and replaces the previous one.
                     MailUtility.Save(eMailMessage, sEmailPfad, true);
+                    eMailMessage.Attachments.Dispose();
 
 
                 System.Diagnostics.Process.Start(sEmailPfad);
@@ -350,6 +351,7 @@ namespace VelnoNia
                 sEmailPfad = sTempPfad + "spgsupportemail.eml";
 
                 MailUtility.Save(eMailMessage, sEmailPfad, true);
+                eMailMessage.Attachments.Dispose();
 
 
                 System.Diagnostics.Process.Start(sEmailPfad);
