@@ -358,9 +358,10 @@ namespace VelnoNia
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 MessageBox.Show("Diese Funktion kann NICHT aufgerufen werden, wenn LORVEVIK-Verein gestartet ist", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message);
             }
 
         }
