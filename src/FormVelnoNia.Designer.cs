@@ -38,7 +38,7 @@ namespace VelnoNia
             label1 = new Label();
             groupBox1 = new GroupBox();
             buttonMandantReorganisieren = new Button();
-            button1 = new Button();
+            buttonLocalDbReparieren = new Button();
             buttonLocalDbStopStart = new Button();
             buttonFernwartungStarten = new Button();
             buttonOrdnerHandbuecherOeffnen = new Button();
@@ -72,7 +72,7 @@ namespace VelnoNia
             beendenToolStripMenuItem = new ToolStripMenuItem();
             linkLabel1 = new LinkLabel();
             label7 = new Label();
-            button2 = new Button();
+            buttonFixSsdFestplatte = new Button();
             panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(pictureBox1)).BeginInit();
             groupBox1.SuspendLayout();
@@ -114,7 +114,7 @@ namespace VelnoNia
             // groupBox1
             // 
             groupBox1.Controls.Add(buttonMandantReorganisieren);
-            groupBox1.Controls.Add(button1);
+            groupBox1.Controls.Add(buttonLocalDbReparieren);
             groupBox1.Controls.Add(buttonLocalDbStopStart);
             groupBox1.Controls.Add(buttonFernwartungStarten);
             groupBox1.Controls.Add(buttonOrdnerHandbuecherOeffnen);
@@ -142,15 +142,15 @@ namespace VelnoNia
             buttonMandantReorganisieren.UseVisualStyleBackColor = true;
             buttonMandantReorganisieren.Click += buttonMandantReorganisieren_Click;
             // 
-            // button1
+            // buttonLocalDbReparieren
             // 
-            button1.Location = new System.Drawing.Point(17, 344);
-            button1.Name = "button1";
-            button1.Size = new System.Drawing.Size(208, 27);
-            button1.TabIndex = 10;
-            button1.Text = "LocalDB reparieren";
-            button1.UseVisualStyleBackColor = true;
-            button1.Click += button1_Click_1;
+            buttonLocalDbReparieren.Location = new System.Drawing.Point(17, 344);
+            buttonLocalDbReparieren.Name = "buttonLocalDbReparieren";
+            buttonLocalDbReparieren.Size = new System.Drawing.Size(208, 27);
+            buttonLocalDbReparieren.TabIndex = 10;
+            buttonLocalDbReparieren.Text = "LocalDB reparieren";
+            buttonLocalDbReparieren.UseVisualStyleBackColor = true;
+            buttonLocalDbReparieren.Click += buttonLocalDbReparieren_Click;
             // 
             // buttonLocalDbStopStart
             // 
@@ -471,22 +471,22 @@ namespace VelnoNia
             label7.TabIndex = 15;
             label7.Text = "V.4.3.0.4";
             // 
-            // button2
+            // buttonFixSsdFestplatte
             // 
-            button2.Location = new System.Drawing.Point(301, 545);
-            button2.Name = "button2";
-            button2.Size = new System.Drawing.Size(208, 27);
-            button2.TabIndex = 12;
-            button2.Text = "Fix SSD-Festplatte Windows 11";
-            button2.UseVisualStyleBackColor = true;
-            button2.Click += button2_Click;
+            buttonFixSsdFestplatte.Location = new System.Drawing.Point(301, 545);
+            buttonFixSsdFestplatte.Name = "buttonFixSsdFestplatte";
+            buttonFixSsdFestplatte.Size = new System.Drawing.Size(208, 27);
+            buttonFixSsdFestplatte.TabIndex = 12;
+            buttonFixSsdFestplatte.Text = "Fix SSD-Festplatte Windows 11";
+            buttonFixSsdFestplatte.UseVisualStyleBackColor = true;
+            buttonFixSsdFestplatte.Click += buttonFixSsdFestplatte_Click;
             // 
             // FormVelnoNia
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(898, 627);
-            Controls.Add(button2);
+            Controls.Add(buttonFixSsdFestplatte);
             Controls.Add(label7);
             Controls.Add(linkLabel1);
             Controls.Add(panel1);
@@ -551,9 +551,9 @@ namespace VelnoNia
         private LinkLabel linkLabel1;
         private Button buttonFernwartungStarten;
         private Button buttonLocalDbStopStart;
-        private Button button1;
+        private Button buttonLocalDbReparieren;
         private Button buttonMandantReorganisieren;
         private Label label7;
-        private Button button2;
+        private Button buttonFixSsdFestplatte;
     }
 }

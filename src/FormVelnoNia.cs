@@ -543,7 +543,7 @@ namespace VelnoNia
             }
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void buttonLocalDbReparieren_Click(object sender, EventArgs e)
         {
             Boolean OK = false;
             OK = LocalDbReparieren();
@@ -595,7 +595,7 @@ namespace VelnoNia
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonFixSsdFestplatte_Click(object sender, EventArgs e)
         {
                 // The fix is offered only to an elevated process, because SetFix writes under
                 // HKEY_LOCAL_MACHINE.
@@ -643,7 +643,7 @@ namespace VelnoNia
 
                 // The key is opened writable. If it does not exist, OpenSubKey returns null and
                 // SetValue throws. The catch then reports the message and returns false. Writing
-                // under HKLM needs admin rights, which button2_Click checks first.
+                // under HKLM needs admin rights, which buttonFixSsdFestplatte_Click checks first.
                 RegistryKey regKeyaould = hkml.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\stornvme\\Parameters\\Device", true);
 
                 // The value is written as a multi-string (REG_MULTI_SZ), the type the driver reads.

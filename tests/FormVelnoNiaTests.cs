@@ -244,7 +244,7 @@ namespace VelnoNia.Tests
 
         [Theory]
         [InlineData("buttonLocalDbStopStart", "Stop/Start")]
-        [InlineData("button1", "Reparieren")]
+        [InlineData("buttonLocalDbReparieren", "Reparieren")]
         public void LocalDb_LaesstCmdDieInstanzNeuStarten(string knopf, string aktion)
         {
             string instanz = Path.Combine(Environment.GetEnvironmentVariable("SQLLOCALDB_HOME"), SupportFunktionen.getLocalDbName());
@@ -271,7 +271,7 @@ namespace VelnoNia.Tests
         [Fact]
         public void SsdFix_SchreibtDenWertFuerStornvme()
         {
-            List<string> texte = Klicken("button2", Antwort("OK"), Antwort("OK"));
+            List<string> texte = Klicken("buttonFixSsdFestplatte", Antwort("OK"), Antwort("OK"));
 
             Assert.StartsWith("Der Fix wurde erfolgreich durchgeführt.", texte[1]);
             RegistryKey device = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\stornvme\\Parameters\\Device");
