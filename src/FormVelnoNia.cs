@@ -632,22 +632,22 @@ namespace VelnoNia
         {
             try
             {
-                RegistryKey hkml;
+                RegistryKey hklm;
 
                 // On a 64-bit OS the 64-bit view is opened explicitly, so the write reaches the
                 // native key and not a redirected 32-bit one.
                 if (Environment.Is64BitOperatingSystem)  
-                    hkml = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64); 
+                    hklm = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64); 
                 else
-                    hkml = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
+                    hklm = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
 
                 // The key is opened writable. If it does not exist, OpenSubKey returns null and
                 // SetValue throws. The catch then reports the message and returns false. Writing
                 // under HKLM needs admin rights, which buttonFixSsdFestplatte_Click checks first.
-                RegistryKey regKeyaould = hkml.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\stornvme\\Parameters\\Device", true);
+                RegistryKey regKey = hklm.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\stornvme\\Parameters\\Device", true);
 
                 // The value is written as a multi-string (REG_MULTI_SZ), the type the driver reads.
-                regKeyaould.SetValue("ForcedPhysicalSectorSizeInBytes", new string[] { "* 4095" }, RegistryValueKind.MultiString);
+                regKey.SetValue("ForcedPhysicalSectorSizeInBytes", new string[] { "* 4095" }, RegistryValueKind.MultiString);
                 return true;
             }
             catch (Exception x)
